@@ -61,16 +61,16 @@ namespace Projekt
         }
         public static Ułamek operator +(Ułamek u1,Ułamek u2)
         {
-            // Cross products are unchecked int arithmetic, so large numerators or denominators can
-            // wrap before reduction.
-            Ułamek t = new Ułamek(u1.Licznik * u2.Mianownik + u2.Licznik * u1.Mianownik, u1.Mianownik * u2.Mianownik);
+            // Cross products are checked int arithmetic, so large numerators or denominators throw
+            // OverflowException instead of wrapping before reduction.
+            Ułamek t = new Ułamek(checked(u1.Licznik * u2.Mianownik + u2.Licznik * u1.Mianownik), checked(u1.Mianownik * u2.Mianownik));
             t.Uprość();
             return t;
 
         }
         public static Ułamek operator -(Ułamek u1, Ułamek u2)
         {
-            Ułamek t = new Ułamek(u1.Licznik * u2.Mianownik - u2.Licznik * u1.Mianownik, u1.Mianownik * u2.Mianownik);
+            Ułamek t = new Ułamek(checked(u1.Licznik * u2.Mianownik - u2.Licznik * u1.Mianownik), checked(u1.Mianownik * u2.Mianownik));
             t.Uprość();
             return t;
 
@@ -81,7 +81,7 @@ namespace Projekt
         }
         public static Ułamek operator *(Ułamek u1, Ułamek u2)
         {
-            Ułamek t = new Ułamek(u1.Licznik * u2.Licznik, u1.Mianownik * u2.Mianownik);
+            Ułamek t = new Ułamek(checked(u1.Licznik * u2.Licznik), checked(u1.Mianownik * u2.Mianownik));
             t.Uprość();
             return t;
         }
@@ -89,7 +89,7 @@ namespace Projekt
         {
            // Dividing by a zero fraction gives a zero denominator, which the constructor rejects
            // with DivideByZeroException.
-           Ułamek t = new Ułamek(u1.Licznik * u2.Mianownik, u1.Mianownik * u2.Licznik);
+           Ułamek t = new Ułamek(checked(u1.Licznik * u2.Mianownik), checked(u1.Mianownik * u2.Licznik));
             t.Uprość();
             return t;
         }

@@ -37,6 +37,11 @@ namespace Projekt
             Assert.Equal("2/1", (a / new Ułamek(1, 4)).ToString());
             Assert.Equal("-1/2", (-a).ToString());
             Assert.Throws<DivideByZeroException>(() => a / new Ułamek(0));
+            var duży = new Ułamek(1, 100000);
+            Assert.Throws<OverflowException>(() => duży + new Ułamek(1, 100001));
+            Assert.Throws<OverflowException>(() => duży - new Ułamek(1, 100001));
+            Assert.Throws<OverflowException>(() => duży * duży);
+            Assert.Throws<OverflowException>(() => duży / new Ułamek(100000));
         }
 
         [Fact]
