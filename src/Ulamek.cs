@@ -133,9 +133,9 @@ namespace Projekt
         }
         public override int GetHashCode()
         {
-            // Relies on reduced form so equal fractions share licznik and mianownik, e.g. 2/4 and
-            // 1/2 both hash 1^2 = 3.
-            return licznik ^ mianownik;
+            // Hashes the same double quotient that == compares, so 2/4 set through the setters and
+            // 1/2 hash alike.
+            return ToDouble().GetHashCode();
         }
         public static bool operator <(Ułamek u1, Ułamek u2)
         {
