@@ -45,7 +45,7 @@ namespace Projekt
         }
         public double ToDouble()
         {
-            return ((double)(licznik) / (double)(mianownik));
+            return (double)licznik / mianownik;
         }
         public static explicit operator double(Ułamek u)
         {
