@@ -128,8 +128,7 @@ namespace Projekt
         public override bool Equals(object obj)
         {
             if (!(obj is Ułamek)) return false;
-            var f = (Ułamek)(obj);
-            return this == f;
+            return this == (Ułamek)obj;
         }
         public override int GetHashCode()
         {
